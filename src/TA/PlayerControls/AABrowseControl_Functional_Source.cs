@@ -149,8 +149,8 @@ namespace TA.PlayerControls
 
             if (this.MultiSelect == false)
             {
-                // For single selection, both existence checks follow IsToAllowNonExistFile.
-                dlgFilenamess.CheckFileExists = dlgFilenamess.CheckPathExists = IsToAllowNonExistFile;
+                // For single selection, both existence checks are on unless IsToAllowNonExistFile.
+                dlgFilenamess.CheckFileExists = dlgFilenamess.CheckPathExists = !IsToAllowNonExistFile;
             }
             else
             {
@@ -187,7 +187,7 @@ namespace TA.PlayerControls
 
                 if (!string.IsNullOrEmpty(SelectedPath))
                 {
-                    SelectedPath = SelectedPath.Remove(SelectedPath.Length - 3);
+                    SelectedPath = SelectedPath.Remove(SelectedPath.Length - 2);
                 }
             }
             else
