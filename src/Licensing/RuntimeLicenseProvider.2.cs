@@ -113,19 +113,19 @@ namespace Licensing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ApplyStatus(object handler, LicenseStatus status)
 		{
-			((eMOYlN13CKHpeI1PR3.LicenseHandler)handler).SetStatus(status);
+			((eMOYlN13CKHpeI1PR3.LicenseHandler)handler).SetLicenseStatus(status);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ApplyStatusChange(object handler, LicenseStatus status)
 		{
-			((eMOYlN13CKHpeI1PR3.LicenseHandler)handler).ChangeStatus(status);
+			((eMOYlN13CKHpeI1PR3.LicenseHandler)handler).SetLicenseStatus(status);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ApplyStatusUpdate(object handler, LicenseStatus status)
 		{
-			((eMOYlN13CKHpeI1PR3.LicenseHandler)handler).UpdateStatus(status);
+			((eMOYlN13CKHpeI1PR3.LicenseHandler)handler).SetLicenseStatus(status);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -438,7 +438,7 @@ namespace Licensing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static LicenseLocation GetLocation(object handler)
 		{
-			return ((eMOYlN13CKHpeI1PR3.LicenseHandler)handler).GetLocation();
+			return ((eMOYlN13CKHpeI1PR3.LicenseHandler)handler).GetLicenseLocation();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -640,25 +640,25 @@ namespace Licensing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ShutdownCore(object session)
 		{
-			((RuntimeLicenseProvider.SessionHandle)session).Shutdown();
+			((RuntimeLicenseProvider.SessionHandle)session).Stop();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ShutdownAgent(object agent)
 		{
-			((RuntimeLicenseProvider.AgentHandle)agent).Shutdown();
+			((RuntimeLicenseProvider.TimerHolder)agent).Stop();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ShutdownHost(object host)
 		{
-			((RuntimeLicenseProvider.HostHandle)host).Shutdown();
+			((RuntimeLicenseProvider.HostHandle)host).Stop();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void ShutdownService(object tracker)
 		{
-			((RuntimeLicenseProvider.DayCountTracker)tracker).Shutdown();
+			((RuntimeLicenseProvider.DayCountTracker)tracker).Stop();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

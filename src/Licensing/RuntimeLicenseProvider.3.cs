@@ -13,12 +13,13 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Xml.Serialization;
 using System.Web.Services.Description;
 using System.Text;
+using eTrvi4N7OSp1c26Uyq;
 
 namespace Licensing
 {
 	internal partial class RuntimeLicenseProvider : System.ComponentModel.LicenseProvider
 	{
-		private partial class HostHandle
+		internal partial class HostHandle
 		{
 			internal void OnTimerTick(object e)
 			{
@@ -31,7 +32,7 @@ namespace Licensing
 				// The lock is shared by all three timer handlers. They write the same registry
 				// location pattern and the same files, so running one tick at a time stops their
 				// writes from interleaving.
-				lock (RuntimeLicenseProvider.GetLicenseLock())
+				lock (RuntimeLicenseProvider.GetLicenseLock)
 				{
 					// Stored state is written back only when the clock is at or past
 					// eryHOLjjr.IssueDate. IssueDate therefore only moves forward here, and a
@@ -193,7 +194,7 @@ namespace Licensing
 		/// Counts calendar days of use, persists the count, and applies the expiry actions once the
 		/// count passes TrialDays.
 		/// </summary>
-		private class DayCountTracker
+		internal class DayCountTracker
 		{
 			internal static DayCountTracker Instance;
 			internal System.Threading.Timer Timer;
@@ -235,7 +236,7 @@ namespace Licensing
 				Microsoft.Win32.RegistryKey key;
 				FileStream fileStream;
 
-				lock (RuntimeLicenseProvider.GetLicenseLock())
+				lock (RuntimeLicenseProvider.GetLicenseLock)
 				{
 
 					pDays = licenseData.Version;
@@ -393,7 +394,7 @@ namespace Licensing
 		/// Counts executions, one per tick, persists the count on every tick, and expires once the
 		/// count reaches CheckIntervalMinutes.
 		/// </summary>
-		private class SessionHandle
+		internal class SessionHandle
 		{
 			internal static SessionHandle Instance;
 			internal System.Threading.Timer Timer;
@@ -429,7 +430,7 @@ namespace Licensing
 				Microsoft.Win32.RegistryKey key;
 				FileStream fileStream;
 
-				lock (RuntimeLicenseProvider.GetLicenseLock())
+				lock (RuntimeLicenseProvider.GetLicenseLock)
 				{
 					// The count is raised and reported before it is persisted, so the stores
 					// always hold the incremented value.

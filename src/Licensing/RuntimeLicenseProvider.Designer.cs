@@ -25,10 +25,10 @@ namespace Licensing
         private const uint ModeThird = 3u;
         private const uint ModeFourth = 4u;
 
-        internal static object GetLicenseLock;
-        internal static object CacheLock;
+        internal static object GetLicenseLock = new object();
+        internal static object CacheLock = new object();
 
-        private static SortedList LicenseCache;
+        internal static SortedList LicenseCache = new SortedList();
         private static SortedList KeyCache;
 
         private static bool inGetLicense;
@@ -41,6 +41,7 @@ namespace Licensing
         private uint bytesWritten;
         private uint fileHandle;
         private uint lastBits;
+        private uint bitMask = 1;
 
         internal static byte[] EncryptionKey;
         internal static byte[] InitVector;
