@@ -194,6 +194,7 @@ namespace TA.PlayerControls
             {
                 DialResult = DialogResult.Cancel;
             }
+            dlgFilenamess.Dispose();
         }
 
         private void GetSaveFile()
@@ -217,6 +218,7 @@ namespace TA.PlayerControls
             {
                 DialResult = DialogResult.Cancel;
             }
+            oprphyfile.Dispose();
         }
 
 

@@ -137,9 +137,23 @@ namespace TA.PlayerControls
                 if (!string.IsNullOrEmpty(frmF2.ToString()))
                 {
                     // The form is shown modeless, so repeated F2 presses reuse the same form
-                    // instance.
+                    // instance; closing it only hides it.
+                    frmF2.FormClosing -= F2Form_FormClosing;
+                    frmF2.FormClosing += F2Form_FormClosing;
                     frmF2.Show();
                 }
+            }
+        }
+
+        /// <summary>
+        /// Hide the F2 form instead of disposing it when the user closes it..
+        /// </summary>
+        private void F2Form_FormClosing(Object sender, FormClosingEventArgs e)
+        {
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                ((Form)sender).Hide();
             }
         }
 
