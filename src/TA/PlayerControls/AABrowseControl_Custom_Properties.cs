@@ -160,9 +160,9 @@ namespace TA.PlayerControls
             }
         }
 
-        private void SetPath_TextboxText(string e)
+        private void SetPath_TextboxText(string strPath)
         {
-            this.txtAABrowsePath.Text = e;
+            this.txtAABrowsePath.Text = strPath;
         } 
 
         /// <summary>

@@ -199,26 +199,26 @@ namespace TA.PlayerControls
 
         private void GetSaveFile()
         {
-            SaveFileDialog oprphyfile = new SaveFileDialog();
+            SaveFileDialog dlgSaveFile = new SaveFileDialog();
             if (string.IsNullOrEmpty(FileFilter) == true)
             {
                 FileFilter = "All files (*.*)|*.*";
             }
             // This dialog ignores DefaultDirectory and does not set an initial folder.
-            oprphyfile.Filter = FileFilter;
-            if (oprphyfile.ShowDialog() == DialogResult.OK)
+            dlgSaveFile.Filter = FileFilter;
+            if (dlgSaveFile.ShowDialog() == DialogResult.OK)
             {
                 DialResult = DialogResult.OK;
                 // Clearing the text first makes TextChanged fire even when the chosen name matches
                 // the current text.
                 this.txtAABrowsePath.Text = "";
-                SelectedPath = oprphyfile.FileName;
+                SelectedPath = dlgSaveFile.FileName;
             }
             else
             {
                 DialResult = DialogResult.Cancel;
             }
-            oprphyfile.Dispose();
+            dlgSaveFile.Dispose();
         }
 
 

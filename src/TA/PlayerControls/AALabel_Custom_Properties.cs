@@ -9,10 +9,10 @@ namespace TA.PlayerControls
     public partial class AALabel
     {
         /// <summary>
-        /// Despite its name, true means the font is kept as set, and false lets OnCreateControl
-        /// swap it to the default font.
+        /// True means the font is kept as set, and false lets OnCreateControl swap it to the
+        /// default font.
         /// </summary>
-        private bool isChangeFontStyle;
+        private bool bDoNotChangeFont;
 
         /// <summary>
         /// Set false for the AA Default font else true.
@@ -22,10 +22,10 @@ namespace TA.PlayerControls
         public bool DoNotChangeFont
         {
             // When true, OnCreateControl leaves the assigned font untouched.
-            get { return isChangeFontStyle; }
+            get { return bDoNotChangeFont; }
             set
             {
-                isChangeFontStyle = value;
+                bDoNotChangeFont = value;
             }
         }
     }

@@ -12,7 +12,7 @@ namespace TA.PlayerControls
     public class AATextBox : TextBox
     {
         private bool bEnableF2Support;
-        private bool isChangeFontStyle;
+        private bool bDoNotChangeFont;
         private object oF2Form;
         private System.Windows.Forms.ToolTip temptip;
         private string strToolTip;
@@ -108,10 +108,9 @@ namespace TA.PlayerControls
         [Category("Testing Anywhere Properties")]
         public bool DoNotChangeFont
         {
-            // Despite the field name, true keeps the assigned font and false allows the swap to
-            // the default font.
-            get { return isChangeFontStyle; }
-            set { isChangeFontStyle = value; }
+            // True keeps the assigned font and false allows the swap to the default font.
+            get { return bDoNotChangeFont; }
+            set { bDoNotChangeFont = value; }
         }
 
         /// <summary>
